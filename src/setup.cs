@@ -154,14 +154,14 @@ if (GUI.Button(new Rect(358,220,80,80), string.Empty,"okbutton")){
 		
 	}
 	/// <summary>
-	/// Steps a seat value by b and wraps within 0 to 2, e.g. 2+1 gives 0 and 0-1 gives 2.
+	/// Steps a seat's player value by step and wraps within 0 to 2, e.g. 2+1 gives 0 and 0-1 gives 2.
 	/// </summary>
-	public int SelectPlayer(int a, int b){
-		a += b;
-		if(a > 2)
-			a = 0;
-		if(a < 0)
-			a = 2;
-		return a;
+	public int SelectPlayer(int player, int step){
+		player += step;
+		if(player > 2)
+			player = 0;
+		if(player < 0)
+			player = 2;
+		return player;
 	}
 }
